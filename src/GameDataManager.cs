@@ -25,8 +25,7 @@ public class GameDataManager {
     {
         // Returns 0 and adds nothing on null or empty input; 1 means parsed.
         if (string.IsNullOrEmpty(json)) return 0;
-        string jsonData = json;
-        this.jsonData = JsonUtility.FromJson<JsonData>(jsonData);
+        this.jsonData = JsonUtility.FromJson<JsonData>(json);
         // Appends every call, so loading the same JSON twice stores two entries.
         jsonDataList.Add(this.jsonData);
         return 1;
@@ -34,9 +33,8 @@ public class GameDataManager {
     public int UpdateStageNum(string json)
     {
         if (string.IsNullOrEmpty(json)) return 0;
-        string configdata = json;
         // Replaces the previous config outright instead of merging.
-        stageConfig = JsonUtility.FromJson<StageConfigData>(configdata);
+        stageConfig = JsonUtility.FromJson<StageConfigData>(json);
         return 1;
     }
 }
