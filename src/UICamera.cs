@@ -48,11 +48,11 @@ public class UICamera : MonoBehaviour {
     {
         // Fit by height first, then by width if too wide. Example: 1920x1080 landscape gives
         // 1080/640 = 1.6875, and 1136*1.6875 = 1917 fits within 1920.
-        float num = this.screenHeight / height;
-        if (this.screenWidht < num * width)
+        float scaleFactor = this.screenHeight / height;
+        if (this.screenWidht < scaleFactor * width)
         {
-            num = this.screenWidht / width;
+            scaleFactor = this.screenWidht / width;
         }
-        canvas.GetComponent<CanvasScaler>().scaleFactor = num;
+        canvas.GetComponent<CanvasScaler>().scaleFactor = scaleFactor;
     }
 }
